@@ -88,9 +88,9 @@ public class GameConf
     static public bool InitializeCurrentLanguage()
     {
         bool errorWithChineseInitialization = false;
-        // Chinese is handled separately because the device language alone cannot say which script
-        // to use.
-        if(UnityEngine.Application.systemLanguage != UnityEngine.SystemLanguage.Chinese)
+        // Chinese, under any of the names that platforms report for it, is handled separately: the
+        // script comes from the saved choice.
+        if(!UnityEngine.Application.systemLanguage.ToString().StartsWith("Chinese"))
         {   
             // Tries to initialize the language with OS language
             if(CountryCodes.ContainsKey(UnityEngine.Application.systemLanguage.ToString()))

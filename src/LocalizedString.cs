@@ -16,7 +16,7 @@ public class LocalizedString : UnityEngine.MonoBehaviour
 
         // The font is chosen by device language and not by CurrentLanguage, so a language set
         // through the setter does not change which label is shown.
-        if(systemLanguage.Equals("Korean") || systemLanguage.Equals("Japanese") || systemLanguage.Equals("Chinese"))
+        if(systemLanguage.Equals("Korean") || systemLanguage.Equals("Japanese") || systemLanguage.StartsWith("Chinese"))
         {
             m_Label.enabled      = false;
             m_LabelAsian.enabled = true;

@@ -3,7 +3,8 @@
 namespace UnityEngine
 {
     /// <summary>
-    /// The device languages that the scripts name. The engine reports Unknown for any other.
+    /// The device languages that the scripts name, and the two Chinese variants that current
+    /// platforms report in place of Chinese. The engine reports Unknown for any other.
     /// </summary>
     public enum SystemLanguage
     {
@@ -17,6 +18,8 @@ namespace UnityEngine
         Korean,
         Japanese,
         Chinese,
+        ChineseSimplified,
+        ChineseTraditional,
         Unknown,
     }
 

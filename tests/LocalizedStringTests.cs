@@ -23,5 +23,11 @@ public class LocalizedStringTests
         Xunit.Assert.True(french.m_Label.enabled);
         Xunit.Assert.False(french.m_LabelAsian.enabled);
         Xunit.Assert.Equal("RÉALITÉ AUGMENTÉE", french.m_Label.text);
+
+        // Current platforms report a Chinese variant in place of Chinese; no test saves a script
+        // choice other than Simplified.
+        LocalizedString chinese = StartOnDevice(UnityEngine.SystemLanguage.ChineseTraditional);
+        Xunit.Assert.True(chinese.m_LabelAsian.enabled);
+        Xunit.Assert.Equal("增强现实度", chinese.m_LabelAsian.text);
     }
 }
